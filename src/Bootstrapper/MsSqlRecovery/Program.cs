@@ -1,0 +1,28 @@
+using System.IO;
+using System.Reflection;
+
+namespace galraRix.Bootstrapper.MsSqlRecovery
+{
+    internal static class Program
+    {
+        private static AutoUpdaterConfig cfg;
+
+        private static void Main(string[] args)
+        {
+            //<>1 Load additional information
+            cfg = AutoUpdaterConfig.Load();
+
+            //<>2 Configure the bootstrapper
+            var boot = new Bootstrapper();
+            boot.ApplicationBase = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+            // Throws if either value is null. An absolute MsSqlRecoveryEntryPoint replaces
+            // LastSuccessfulExecutionPath entirely.
+            boot.PathToExecutable = Path.Combine(cfg.LastSuccessfulExecutionPath, cfg.MsSqlRecoveryEntryPoint);
+
+            //<>3 Execute the actual application
+            boot.ExecuteApplication(args);
+            // Blocks until the hosted program's Main returns.
+            boot.Join();
+        }
+    }
+}
