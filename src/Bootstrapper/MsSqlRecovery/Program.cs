@@ -9,17 +9,17 @@ namespace galraRix.Bootstrapper.MsSqlRecovery
 
         private static void Main(string[] args)
         {
-            //<>1 Load additional information
+            // Load additional information
             cfg = AutoUpdaterConfig.Load();
 
-            //<>2 Configure the bootstrapper
+            // Configure the bootstrapper
             var boot = new Bootstrapper();
             boot.ApplicationBase = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
             // Throws if either value is null. An absolute MsSqlRecoveryEntryPoint replaces
             // LastSuccessfulExecutionPath entirely.
             boot.PathToExecutable = Path.Combine(cfg.LastSuccessfulExecutionPath, cfg.MsSqlRecoveryEntryPoint);
 
-            //<>3 Execute the actual application
+            // Execute the actual application
             boot.ExecuteApplication(args);
             // Blocks until the hosted program's Main returns.
             boot.Join();
