@@ -37,9 +37,8 @@ namespace galraRix.Bootstrapper.MsSqlRecovery
         private static string GetAutoUpdaterConfigFilename()
         {
             var appData = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
-            var config1 = Path.Combine(appData, "Caltario");
-            var config2 = Path.Combine(config1, "AutoUpdaterConfig.xml");
-            return config2;
+            var caltarioFolder = Path.Combine(appData, "Caltario");
+            return Path.Combine(caltarioFolder, "AutoUpdaterConfig.xml");
         }
 
         /// <summary>
@@ -51,8 +50,7 @@ namespace galraRix.Bootstrapper.MsSqlRecovery
             using (var file = File.OpenRead(GetAutoUpdaterConfigFilename()))
             using (var reader = XmlReader.Create(file, new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null }))
             {
-                var cfg = (AutoUpdaterConfig)xs.Deserialize(reader);
-                return cfg;
+                return (AutoUpdaterConfig)xs.Deserialize(reader);
             }
         }
     }
